@@ -7,7 +7,7 @@ internal sealed class _SmallBasicProgram
 {
     private static Primitive locx;
 
-    private static Primitive z;
+    private static Primitive x;
 
     private static Primitive tricor;
 
@@ -48,16 +48,16 @@ internal sealed class _SmallBasicProgram
     
     internal static void draw()
     {
-        z = GraphicsWindow.MouseX;
+        x = GraphicsWindow.MouseX;
         y = GraphicsWindow.MouseY;
         if (Mouse.IsLeftButtonDown)
         {
-            GraphicsWindow.DrawLine(locx, locy, z, y);
+            GraphicsWindow.DrawLine(locx, locy, x, y);
         }
         
         // Updating the last point even when no button is held keeps the next line starting at the
         // cursor rather than at an old position.
-        locx = z;
+        locx = x;
         locy = y;
     }
     
