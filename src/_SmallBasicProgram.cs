@@ -17,10 +17,6 @@ internal sealed class _SmallBasicProgram
 
     private static Primitive y;
 
-    public _SmallBasicProgram()
-    {
-    }
-    
     internal static void _Main()
     {
         SmallBasicApplication.BeginProgram();
