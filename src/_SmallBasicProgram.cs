@@ -65,7 +65,7 @@ internal sealed class _SmallBasicProgram
     internal static void placetriangle()
     {
         r = 1;
-        while ((r <= 6))
+        while (r <= 6)
         {
             // Six random values from 1 to 1000 fill slots 1 to 6 as x1,y1,x2,y2,x3,y3; x is capped
             // at 1000 although the window is 1500 wide, so triangles stay in the left two thirds.
